@@ -103,6 +103,7 @@ namespace BuildICO
                     }
                     saveICOName = Path.ChangeExtension(saveICOName, ".ICO");
                     Buildconfigbin();
+                    BuildICOPrj();
                 }
             }
             else
@@ -118,6 +119,7 @@ namespace BuildICO
                         }
                     }
                     ADDconfigbin();
+                    BuildICOPrj();
                 }
             }
         }
