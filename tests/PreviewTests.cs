@@ -1,0 +1,9 @@
+using NUnit.Framework;
+
+namespace BuildICO.Tests
+{
+    [TestFixture, RequiresSTA]
+    public class PreviewTests : FormTest
+    {
+    }
+}
