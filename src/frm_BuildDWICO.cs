@@ -120,12 +120,16 @@ namespace BuildICO
                             BrowseFileName = fname;
                             this.FICO = new FileStream(fname, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                             currID = 0;
-                            // getMaxID clears and refills comboBox3 when the file holds an index
+                            // getMaxID clears comboBox3 and refills it when the file holds an index
                             // table. Selecting page 0 below is then a change, and its handler
-                            // draws the first page.
+                            // draws the first page. With no pages the handler is called directly,
+                            // and BrowseICO tells the user that the file holds no pictures.
                             this.getMaxID();
                             currID = 0;
-                            this.comboBox3.SelectedIndex = currID;
+                            if (this.comboBox3.Items.Count > 0)
+                                this.comboBox3.SelectedIndex = currID;
+                            else
+                                this.comboBox3_SelectedIndexChanged(null, null);
                         }
                     }
                 }
@@ -617,13 +621,7 @@ namespace BuildICO
             byte r = 0;
             byte g = 0;
             byte b = 0;
-            Bitmap img;
-            if (pix == 2)
-                img = new Bitmap(iWidth, iHeight, PixelFormat.Format16bppRgb565);
-            else
-                img = new Bitmap(iWidth, iHeight, PixelFormat.Format24bppRgb);
-            Graphics PB = Graphics.FromImage(img);
-            PB.Clear(Color.Transparent);
+            Bitmap img = new Bitmap(iWidth, iHeight, PixelFormat.Format32bppArgb);
 
             int p = 0;
             int h = 0;
@@ -644,7 +642,7 @@ namespace BuildICO
                             // first byte, and blue is the low five bits of the second shifted up
                             // by three, so 0xF8 0x00 gives red 248 and blue 0.
                             r = (byte)(rByte[0] & 0x00F8);
-                            g = (byte)((rByte[0] & 0x07) << 5 | (rByte[1] & 0xE0) >> 5);
+                            g = (byte)((rByte[0] & 0x07) << 5 | (rByte[1] & 0xE0) >> 3);
                             b = (byte)((rByte[1] & 0x1F) << 3);
                         }
                         else
@@ -982,6 +980,7 @@ namespace BuildICO
             int Fo = 0; int Fw = 0; int Fh = 0; long FR = 0;
             this.listBox1.Items.Clear();
             this.listBox3.Items.Clear();
+            comboBox3.Items.Clear();
             if (FICO.Length > (long)pix * (long)131072)
             {
                 byte[] nBytes = new byte[4 * pix];
@@ -998,7 +997,7 @@ namespace BuildICO
                         if (pix == 2)
                         {
                             Fh = (int)(nBytes[6] & 0x00F8);
-                            Fw = (int)((nBytes[6] & 0x07) << 5 | (nBytes[7] & 0xE0) >> 5);
+                            Fw = (int)((nBytes[6] & 0x07) << 5 | (nBytes[7] & 0xE0) >> 3);
                             Fo = (int)(byte)(nBytes[7] << 3);
                         }
                         else
@@ -1011,7 +1010,6 @@ namespace BuildICO
                         this.listBox1.Items.Add(wx.ToString());
                     }
                 }
-                comboBox3.Items.Clear();
                 int F1 = 0;
                 // The page count rounds up, so 61 entries give 2 full pages plus 1.
                 if (listBox1.Items.Count % 30 > 0)

@@ -59,7 +59,7 @@ namespace BuildICO
                     // Unpacks a high-byte-first RGB565 pair; the low bits come back as zero, so
                     // 255 reads back as 248 for red and blue and 252 for green.
                     red = (byte)(Buffer[0] & 0xF8);
-                    green = (byte)(((Buffer[0] & 0x07) << 5) + ((Buffer[1] & 0xE0) >> 5));
+                    green = (byte)(((Buffer[0] & 0x07) << 5) + ((Buffer[1] & 0xE0) >> 3));
                     blue = (byte)((Buffer[1] & 0x1F) << 3);
                     image.SetPixel(j, k, Color.FromArgb(red, green, blue));
                    

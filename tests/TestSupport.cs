@@ -22,7 +22,10 @@ namespace BuildICO.Tests
         [SetUp]
         public void OpenMainWindow()
         {
-            dir = Path.Combine(Path.GetTempPath(), "buildico-" + Guid.NewGuid().ToString("N"));
+            // One fixed folder: Mono's file dialog starts in the last folder it used, and fails when
+            // that folder is gone.
+            dir = Path.Combine(Path.GetTempPath(), "BuildICO.Tests");
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
             Directory.CreateDirectory(dir);
             main = new frm_BuildDWICO();
             main.Show();
@@ -102,7 +105,9 @@ namespace BuildICO.Tests
                             ComboBox name = control as ComboBox;
                             if (name != null && name.DropDownStyle == ComboBoxStyle.DropDown) name.Text = fileName;
                         }
-                        ((Button)form.AcceptButton).PerformClick();
+                        // Clicked after this tick returns, so the timer goes on to close what the click shows.
+                        Button accept = (Button)form.AcceptButton;
+                        form.BeginInvoke((MethodInvoker)delegate { accept.PerformClick(); });
                     }
                 }
             };
