@@ -84,6 +84,7 @@ namespace BuildICO.Tests
         protected static List<string> Answer(string fileName, Action action)
         {
             List<string> messages = new List<string>();
+            List<Form> answered = new List<Form>();
             Timer timer = new Timer();
             timer.Interval = 200;
             timer.Tick += delegate
@@ -98,8 +99,15 @@ namespace BuildICO.Tests
                         messages.Add((string)text.GetValue(form));
                         form.Close();
                     }
+                    else if (answered.Contains(form))
+                    {
+                        // The dialog refused the answer: cancel it, so that the test fails
+                        // instead of hanging.
+                        form.Close();
+                    }
                     else if (form.GetType().Name == "DialogForm")
                     {
+                        answered.Add(form);
                         foreach (Control control in form.Controls)
                         {
                             ComboBox name = control as ComboBox;
