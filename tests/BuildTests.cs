@@ -14,8 +14,8 @@ namespace BuildICO.Tests
         static readonly Color Teal = Color.FromArgb(0x12, 0x34, 0x56);
 
         /// <summary>
-        /// Pictures of 40*30, 300*600, 64*64 and 50*50, two of them numbered by name, and a file
-        /// that is no picture.
+        /// Pictures of 40*30, 300*600, 64*64 and 50*50, two of them numbered by name, and two files
+        /// that are no picture, one named as one.
         /// </summary>
         void Pictures()
         {
@@ -24,6 +24,7 @@ namespace BuildICO.Tests
             Picture(Path.Combine(dir, "7c.png"), 64, 64, Color.Blue, Color.Blue);
             Picture(Path.Combine(dir, "d.png"), 50, 50, Color.Green, Color.Green);
             File.WriteAllText(Path.Combine(dir, "notes.txt"), "no picture");
+            File.WriteAllText(Path.Combine(dir, "5_broken.png"), "no picture either");
             List(dir);
         }
 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -84,6 +85,17 @@ namespace BuildICO.Tests
 
             Assert.AreEqual(0, Tile(0).GetPixel(18, 6).A);
             Assert.AreEqual(Color.FromArgb(200, 100, 48), Tile(0).GetPixel(40, 28));
+        }
+
+        [Test]
+        public void BuildingTheFileThePreviewHasOpenClosesItFirst()
+        {
+            Picture(Path.Combine(dir, "1.png"), 40, 40, Color.Lime, Brown);
+            string bank = BuildAndOpen();
+            // The save dialog first asks to replace the file.
+            List<string> messages = Build(0, bank);
+            CollectionAssert.DoesNotContain(messages, "Build ICO Error");
+            Assert.AreEqual("Finished", messages.Last());
         }
 
         [Test]

@@ -79,7 +79,8 @@ namespace BuildICO.Tests
 
         /// <summary>
         /// Runs action while a timer types fileName into each file dialog and accepts it, and
-        /// closes each message box. Returns the messages shown.
+        /// answers each message box with its default button (OK, or Yes to replace a file).
+        /// Returns the messages shown.
         /// </summary>
         protected static List<string> Answer(string fileName, Action action)
         {
@@ -97,7 +98,7 @@ namespace BuildICO.Tests
                     if (text != null)
                     {
                         messages.Add((string)text.GetValue(form));
-                        form.Close();
+                        ((Button)form.AcceptButton).PerformClick();
                     }
                     else if (answered.Contains(form))
                     {
