@@ -40,7 +40,7 @@ namespace BuildICO
 
         private void BrowseICO(int iWidth, int iHeight, string ICOFileName)
         {
-            FileStream file = new FileStream(ICOFileName, FileMode.Create, FileAccess.ReadWrite);
+            FileStream file = new FileStream(ICOFileName, FileMode.Open, FileAccess.Read);
 
             file.Position = 0;
             int len = 0;
@@ -91,7 +91,7 @@ namespace BuildICO
 
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    saveICOName = this.saveFileDialog1.FileName;
+                    saveICOName = Path.ChangeExtension(this.saveFileDialog1.FileName, ".ICO");
                     // Windows paths compare case-insensitively. If the target is the file the main
                     // form has open, its stream is closed before this form opens the file.
                     if (frmBI.BrowseFileName.ToLower() == saveICOName.ToLower())
@@ -101,9 +101,8 @@ namespace BuildICO
                             frmBI.FICO.Close();
                         }
                     }
-                    saveICOName = Path.ChangeExtension(saveICOName, ".ICO");
-                    Buildconfigbin();
-                    BuildICOPrj();
+                    if (Buildconfigbin())
+                        BuildICOPrj();
                 }
             }
             else
@@ -118,8 +117,8 @@ namespace BuildICO
                             frmBI.FICO.Close();
                         }
                     }
-                    ADDconfigbin();
-                    BuildICOPrj();
+                    if (ADDconfigbin())
+                        BuildICOPrj();
                 }
             }
         }
@@ -136,18 +135,23 @@ namespace BuildICO
 
             FileStream PrjFile = new FileStream(BfileName, FileMode.Append);
             StreamWriter DataFile = new StreamWriter(PrjFile);
-
-            //写入图片位深度和路径
-            DataFile.WriteLine(frmBI.comboBox2.SelectedIndex.ToString() + "@" + frmBI.LPath.Text);
-            //写入每张图片相关信息
-            for (int i = 0; i < frmBI.dgvPictureList.RowCount; i++)
+            try
             {
-                DataFile.Write(frmBI.dgvPictureList.Rows[i].Cells[0].Value.ToString()+"@");
-                DataFile.Write(frmBI.dgvPictureList.Rows[i].Cells[1].Value.ToString() + "@");
-                DataFile.WriteLine(frmBI.dgvPictureList.Rows[i].Cells[2].Value.ToString());
+                //写入图片位深度和路径
+                DataFile.WriteLine(frmBI.comboBox2.SelectedIndex.ToString() + "@" + frmBI.LPath.Text);
+                //写入每张图片相关信息
+                for (int i = 0; i < frmBI.dgvPictureList.RowCount; i++)
+                {
+                    DataFile.Write(frmBI.dgvPictureList.Rows[i].Cells[0].Value.ToString()+"@");
+                    DataFile.Write(frmBI.dgvPictureList.Rows[i].Cells[1].Value.ToString() + "@");
+                    DataFile.WriteLine(frmBI.dgvPictureList.Rows[i].Cells[2].Value.ToString());
+                }
+                DataFile.WriteLine("-------NEXT-------");
             }
-            DataFile.WriteLine("-------NEXT-------");
-            DataFile.Close();
+            finally
+            {
+                DataFile.Close();
+            }
             return true;
         }
 
@@ -243,6 +247,7 @@ namespace BuildICO
             {
                 if (dumpFile != null) dumpFile.Close();
                 MessageBox.Show("Build ICO Error");
+                return false;
             }
             MessageBox.Show("Finished");
             return true;
@@ -327,6 +332,7 @@ namespace BuildICO
             {
                 if (dumpFile != null) dumpFile.Close();
                 MessageBox.Show("Build ICO Error");
+                return false;
             }
             MessageBox.Show("Finished");
             return true;
@@ -405,6 +411,7 @@ namespace BuildICO
             }
             catch
             {
+                throw;
             }
         }
 

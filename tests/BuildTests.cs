@@ -80,6 +80,21 @@ namespace BuildICO.Tests
         }
 
         [Test]
+        public void APictureGoneBeforeTheBuildGivesTheErrorAloneAndIsNotRecorded()
+        {
+            Pictures();
+            string bank = Path.Combine(dir, "bank.ICO");
+            File.Delete(Path.Combine(dir, "d.png"));
+            for (int newOrAppend = 0; newOrAppend <= 1; newOrAppend++)
+            {
+                List<string> messages = Build(newOrAppend, bank);
+                Assert.AreEqual("Build ICO Error", messages.Last());
+                CollectionAssert.DoesNotContain(messages, "Finished");
+            }
+            Assert.IsFalse(File.Exists(Path.ChangeExtension(bank, ".PrjICO")));
+        }
+
+        [Test]
         public void AddKeepsTheBankAndPutsNewPicturesAfterItsEnd()
         {
             Pictures();

@@ -96,6 +96,12 @@ namespace BuildICO.Tests
             List<string> messages = Build(0, bank);
             CollectionAssert.DoesNotContain(messages, "Build ICO Error");
             Assert.AreEqual("Finished", messages.Last());
+
+            // A name typed with another extension is saved as .ICO, the open file too.
+            CollectionAssert.IsEmpty(Open(bank));
+            messages = Build(0, Path.ChangeExtension(bank, ".png"));
+            CollectionAssert.DoesNotContain(messages, "Build ICO Error");
+            Assert.AreEqual("Finished", messages.Last());
         }
 
         [Test]
