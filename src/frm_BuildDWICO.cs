@@ -673,6 +673,8 @@ namespace BuildICO
             {
                 this.components.Dispose();
             }
+            if (disposing && (this.FICO != null))
+                this.FICO.Close();
             base.Dispose(disposing);
         }
 
@@ -757,6 +759,7 @@ namespace BuildICO
                         this.iImg = Image.FromFile(localPath);
                         nw = iImg.Width;
                         nh = iImg.Height;
+                        iImg.Dispose();
 
                         // A side of 255 or more records the size as 255*255. 254 by 254 stays as
                         // it is, while 300 by 100 becomes 255*255.
@@ -783,9 +786,9 @@ namespace BuildICO
                             }
                             if (id.Length > 0)
                             {
-                                // Numbers of 43690 or more are handled like names without a
-                                // number. Duplicate numbers are not merged.
-                                if (int.Parse(id) < 43690)
+                                // Numbers of 32768 or more, past the last index slot, are handled
+                                // like names without a number. Duplicate numbers are not merged.
+                                if (int.Parse(id) < 32768)
                                 {
                                     this.dgvPictureList.Rows.Add();
                                     this.dgvPictureList.Rows[this.dgvPictureList.Rows.Count - 1].Cells[0].Value = id;
