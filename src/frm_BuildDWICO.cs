@@ -302,9 +302,9 @@ namespace BuildICO
                 }
 
                 int newWidth = this.fimg.Width;
-                int newHeght = this.fimg.Height;
+                int newHeight = this.fimg.Height;
                 int newWidth1 = W;
-                int newHeght1 = H;
+                int newHeight1 = H;
                 // Only pictures over 256 on both sides keep their aspect ratio. Any other picture
                 // is stretched to W by H.
                 if ((this.fimg.Width > 256) && (this.fimg.Height > 256))//大于256缩小
@@ -312,22 +312,22 @@ namespace BuildICO
                     if (this.fimg.Width > this.fimg.Height)
                     {
                         newWidth = this.fimg.Height;
-                        newHeght = this.fimg.Width;
+                        newHeight = this.fimg.Width;
                         newWidth1 = W;
                         // The swap makes the ratio height over width, so 512 by 256 fitted into 96
                         // by 96 becomes 96 by 48. A 300 by 600 picture takes the else branch and
                         // becomes 48 by 96.
-                        newHeght1 = (int)((float)newWidth / (float)newHeght * H);
+                        newHeight1 = (int)((float)newWidth / (float)newHeight * H);
                     }
                     else
                     {
-                        newHeght1 = H;
-                        newWidth1 = (int)((float)newWidth / (float)newHeght * W);
+                        newHeight1 = H;
+                        newWidth1 = (int)((float)newWidth / (float)newHeight * W);
                     }
                 }
-                Bitmap bit1 = new Bitmap(KiResizeImage(fimg, newWidth1, newHeght1));
+                Bitmap bit1 = new Bitmap(KiResizeImage(fimg, newWidth1, newHeight1));
                 // Centred on the canvas: 96 by 48 in 96 by 96 is drawn at (0, 24).
-                gsd.DrawImage(bit1, new Rectangle((W - newWidth1) / 2, (H - newHeght1) / 2, newWidth1, newHeght1));
+                gsd.DrawImage(bit1, new Rectangle((W - newWidth1) / 2, (H - newHeight1) / 2, newWidth1, newHeight1));
                 // Pure black pixels also become transparent.
                 img.MakeTransparent(Color.FromArgb(0, 0, 0));
                 this.fimg = img;
@@ -373,23 +373,23 @@ namespace BuildICO
                 }
 
                 int newWidth = this.fimg.Width;
-                int newHeght = this.fimg.Height;
+                int newHeight = this.fimg.Height;
                 int newWidth1 = W;
-                int newHeght1 = H;
+                int newHeight1 = H;
                 if (this.fimg.Width > this.fimg.Height)
                 {
                     newWidth = this.fimg.Height;
-                    newHeght = this.fimg.Width;
+                    newHeight = this.fimg.Width;
                     newWidth1 = W;
-                    newHeght1 = (int)((float)newWidth / (float)newHeght * H);
+                    newHeight1 = (int)((float)newWidth / (float)newHeight * H);
                 }
                 else
                 {
-                    newHeght1 = H;
-                    newWidth1 = (int)((float)newWidth / (float)newHeght * W);
+                    newHeight1 = H;
+                    newWidth1 = (int)((float)newWidth / (float)newHeight * W);
                 }
-                Bitmap bit1 = new Bitmap(KiResizeImage(fimg, newWidth1, newHeght1));
-                gsd.DrawImage(bit1, new Rectangle((W - newWidth1) / 2 + 26, (H - newHeght1) / 2 + 3, newWidth1, newHeght1));
+                Bitmap bit1 = new Bitmap(KiResizeImage(fimg, newWidth1, newHeight1));
+                gsd.DrawImage(bit1, new Rectangle((W - newWidth1) / 2 + 26, (H - newHeight1) / 2 + 3, newWidth1, newHeight1));
                 this.fimg = img;
             }
             catch
@@ -427,24 +427,24 @@ namespace BuildICO
                 gsd.DrawString(this.CurrPicID.ToString() + "： " + W.ToString() + "*" + H.ToString(), drawFont, drawBrush, drawRect);
                 
                 int newWidth = this.fimg.Width;
-                int newHeght = this.fimg.Height;
+                int newHeight = this.fimg.Height;
                 int newWidth1=48;
-                int newHeght1=48;
+                int newHeight1=48;
                 if (this.fimg.Width > this.fimg.Height)
                 {
                     newWidth = this.fimg.Height;
-                    newHeght = this.fimg.Width;
+                    newHeight = this.fimg.Width;
                     newWidth1 = 48;
-                    newHeght1 = (int)((float)newWidth / (float)newHeght * 48);
+                    newHeight1 = (int)((float)newWidth / (float)newHeight * 48);
                 }
                 else
                 {
-                    newHeght1 = 48;
-                    newWidth1 = (int)((float)newWidth / (float)newHeght * 48);
+                    newHeight1 = 48;
+                    newWidth1 = (int)((float)newWidth / (float)newHeight * 48);
                 }
-                Bitmap bit1 = new Bitmap(KiResizeImage(fimg, newWidth1, newHeght1));
+                Bitmap bit1 = new Bitmap(KiResizeImage(fimg, newWidth1, newHeight1));
                 // A 100 by 50 picture becomes 48 by 24 and is drawn at (16, 16).
-                gsd.DrawImage(bit1, new Rectangle((48 - newWidth1) / 2 + 16, (48 - newHeght1) / 2 + 4, newWidth1, newHeght1));
+                gsd.DrawImage(bit1, new Rectangle((48 - newWidth1) / 2 + 16, (48 - newHeight1) / 2 + 4, newWidth1, newHeight1));
                 this.fimg = img;
             }
             catch
@@ -456,10 +456,10 @@ namespace BuildICO
 
         private void btnPictureDown_Click(object sender, EventArgs e)
         {
-            string itxt;
-            string iNAME;
-            string iTXT;
-            string iSIZE;
+            string thisName;
+            string otherName;
+            string thisSize;
+            string otherSize;
             if (this.dgvPictureList.SelectedRows.Count <= 0)
             {
                 return;
@@ -473,14 +473,14 @@ namespace BuildICO
             {
                 // Only file name and size move. The number in column 0 stays with the row, so the
                 // two files swap numbers.
-                itxt = this.dgvPictureList.Rows[Currindex].Cells[1].Value.ToString();
-                iNAME = this.dgvPictureList.Rows[Currindex + 1].Cells[1].Value.ToString();
-                iTXT = this.dgvPictureList.Rows[Currindex].Cells[2].Value.ToString();
-                iSIZE = this.dgvPictureList.Rows[Currindex + 1].Cells[2].Value.ToString();
-                this.dgvPictureList.Rows[Currindex].Cells[1].Value = iNAME;
-                this.dgvPictureList.Rows[Currindex + 1].Cells[1].Value = itxt;
-                this.dgvPictureList.Rows[Currindex].Cells[2].Value = iSIZE;
-                this.dgvPictureList.Rows[Currindex + 1].Cells[2].Value = iTXT;
+                thisName = this.dgvPictureList.Rows[Currindex].Cells[1].Value.ToString();
+                otherName = this.dgvPictureList.Rows[Currindex + 1].Cells[1].Value.ToString();
+                thisSize = this.dgvPictureList.Rows[Currindex].Cells[2].Value.ToString();
+                otherSize = this.dgvPictureList.Rows[Currindex + 1].Cells[2].Value.ToString();
+                this.dgvPictureList.Rows[Currindex].Cells[1].Value = otherName;
+                this.dgvPictureList.Rows[Currindex + 1].Cells[1].Value = thisName;
+                this.dgvPictureList.Rows[Currindex].Cells[2].Value = otherSize;
+                this.dgvPictureList.Rows[Currindex + 1].Cells[2].Value = thisSize;
                 this.dgvPictureList.Rows[Currindex].Selected = false;
                 // The selection follows the file, so repeated clicks keep moving the same file.
                 this.dgvPictureList.Rows[Currindex + 1].Selected = true;
@@ -489,10 +489,10 @@ namespace BuildICO
 
         private void btnPictureUp_Click(object sender, EventArgs e)
         {
-            string itxt;
-            string iNAME;
-            string iTXT;
-            string iSIZE;
+            string thisName;
+            string otherName;
+            string thisSize;
+            string otherSize;
             if (this.dgvPictureList.SelectedRows.Count <= 0)
             {
                 return;
@@ -505,14 +505,14 @@ namespace BuildICO
             else
             {
                 // Same swap as btnPictureDown, towards the top of the list.
-                itxt = this.dgvPictureList.Rows[Currindex].Cells[1].Value.ToString();
-                iNAME = this.dgvPictureList.Rows[Currindex - 1].Cells[1].Value.ToString();
-                iTXT = this.dgvPictureList.Rows[Currindex].Cells[2].Value.ToString();
-                iSIZE = this.dgvPictureList.Rows[Currindex - 1].Cells[2].Value.ToString();
-                this.dgvPictureList.Rows[Currindex].Cells[1].Value = iNAME;
-                this.dgvPictureList.Rows[Currindex - 1].Cells[1].Value = itxt;
-                this.dgvPictureList.Rows[Currindex].Cells[2].Value = iSIZE;
-                this.dgvPictureList.Rows[Currindex - 1].Cells[2].Value = iTXT;
+                thisName = this.dgvPictureList.Rows[Currindex].Cells[1].Value.ToString();
+                otherName = this.dgvPictureList.Rows[Currindex - 1].Cells[1].Value.ToString();
+                thisSize = this.dgvPictureList.Rows[Currindex].Cells[2].Value.ToString();
+                otherSize = this.dgvPictureList.Rows[Currindex - 1].Cells[2].Value.ToString();
+                this.dgvPictureList.Rows[Currindex].Cells[1].Value = otherName;
+                this.dgvPictureList.Rows[Currindex - 1].Cells[1].Value = thisName;
+                this.dgvPictureList.Rows[Currindex].Cells[2].Value = otherSize;
+                this.dgvPictureList.Rows[Currindex - 1].Cells[2].Value = thisSize;
                 this.dgvPictureList.Rows[Currindex].Selected = false;
                 this.dgvPictureList.Rows[Currindex - 1].Selected = true;
             }
@@ -527,7 +527,7 @@ namespace BuildICO
                 tform.label1.Text = "Total: " + this.dgvPictureList.RowCount.ToString() + " Picture ";
                 // Flag 0 here and flag 1 in button5_Click are the only differences, apart from the
                 // button caption; both pass the current bytes per pixel.
-                tform.NewORAppent = 0;
+                tform.NewOrAppend = 0;
                 tform.pix = this.pix;
                 tform.ShowDialog();
             }
@@ -540,7 +540,7 @@ namespace BuildICO
                 frmprogress tform = new frmprogress();
                 tform.frmBI = this;
                 tform.label1.Text = "Total: " + this.dgvPictureList.RowCount.ToString() + " Picture ";
-                tform.NewORAppent = 1;
+                tform.NewOrAppend = 1;
                 tform.button3.Text = "Add to ICO";
                 tform.pix = this.pix;
                 tform.ShowDialog();
@@ -612,11 +612,11 @@ namespace BuildICO
         }
 
         /// <summary>
-        /// Decodes one iWidth by iHeight picture stored row by row from byte FRAD, pix bytes per
+        /// Decodes one iWidth by iHeight picture stored row by row from byte FADR, pix bytes per
         /// pixel, and puts its tile in grid cell CurrPicIndex. A 48 by 48 picture at 16-bit colour
         /// spans 4608 bytes.
         /// </summary>
-        public void DISICO(int iWidth, int iHeight, long FRAD)
+        public void DISICO(int iWidth, int iHeight, long FADR)
         {
             byte r = 0;
             byte g = 0;
@@ -627,7 +627,7 @@ namespace BuildICO
             int h = 0;
             // Each Read advances the stream, so pixels must be taken in row order from this
             // position.
-            FICO.Position = FRAD;
+            FICO.Position = FADR;
             byte[] rByte = new byte[pix];
             try
             {
@@ -678,7 +678,7 @@ namespace BuildICO
             base.Dispose(disposing);
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void frm_BuildDWICO_Load(object sender, EventArgs e)
         {
             // Index 1 preselects 24*24, and index 0 preselects 16-bit colour.
             this.comboBox1.SelectedIndex = 1;
@@ -980,7 +980,7 @@ namespace BuildICO
         /// </summary>
         private int getMaxID()
         {
-            int Fo = 0; int Fw = 0; int Fh = 0; long FR = 0;
+            int blue = 0; int green = 0; int red = 0; long FR = 0;
             this.listBox1.Items.Clear();
             this.listBox3.Items.Clear();
             comboBox3.Items.Clear();
@@ -999,25 +999,25 @@ namespace BuildICO
                         // blue.
                         if (pix == 2)
                         {
-                            Fh = (int)(nBytes[6] & 0x00F8);
-                            Fw = (int)((nBytes[6] & 0x07) << 5 | (nBytes[7] & 0xE0) >> 3);
-                            Fo = (int)(byte)(nBytes[7] << 3);
+                            red = nBytes[6] & 0x00F8;
+                            green = (nBytes[6] & 0x07) << 5 | (nBytes[7] & 0xE0) >> 3;
+                            blue = (byte)(nBytes[7] << 3);
                         }
                         else
                         {
-                            Fh = (int)(nBytes[6]);
-                            Fw = (int)(nBytes[7]);
-                            Fo = (int)(nBytes[8]);
+                            red = nBytes[6];
+                            green = nBytes[7];
+                            blue = nBytes[8];
                         }
-                        this.listBox3.Items.Add(Color.FromArgb(Fh, Fw, Fo).ToArgb());
+                        this.listBox3.Items.Add(Color.FromArgb(red, green, blue).ToArgb());
                         this.listBox1.Items.Add(wx.ToString());
                     }
                 }
-                int F1 = 0;
+                int partPage = 0;
                 // The page count rounds up, so 61 entries give 2 full pages plus 1.
                 if (listBox1.Items.Count % 30 > 0)
-                    F1 = 1;
-                for (int j = 0; j < listBox1.Items.Count / 30 + F1; j++)
+                    partPage = 1;
+                for (int j = 0; j < listBox1.Items.Count / 30 + partPage; j++)
                 {
                     comboBox3.Items.Add("第 " + (j + 1).ToString() + " 页");
                 }
@@ -1730,7 +1730,7 @@ namespace BuildICO
             this.Name = "frm_BuildDWICO";
             this.ShowIcon = false;
             this.Text = "FENTAVIO ICO File Generator";
-            this.Load += new EventHandler(this.Form1_Load);
+            this.Load += new EventHandler(this.frm_BuildDWICO_Load);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.statusStrip1.ResumeLayout(false);

@@ -30,7 +30,7 @@ namespace BuildICO
         {
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.Dowmprogress = new System.Windows.Forms.ProgressBar();
+            this.BuildProgress = new System.Windows.Forms.ProgressBar();
             this.button1 = new System.Windows.Forms.Button();
             this.button2 = new System.Windows.Forms.Button();
             this.button3 = new System.Windows.Forms.Button();
@@ -60,12 +60,12 @@ namespace BuildICO
             this.label2.Text = "Progress:";
             this.label2.Visible = false;
             // 
-            // Dowmprogress
+            // BuildProgress
             // 
-            this.Dowmprogress.Location = new System.Drawing.Point(35, 90);
-            this.Dowmprogress.Name = "Dowmprogress";
-            this.Dowmprogress.Size = new System.Drawing.Size(440, 23);
-            this.Dowmprogress.TabIndex = 2;
+            this.BuildProgress.Location = new System.Drawing.Point(35, 90);
+            this.BuildProgress.Name = "BuildProgress";
+            this.BuildProgress.Size = new System.Drawing.Size(440, 23);
+            this.BuildProgress.TabIndex = 2;
             // 
             // button1
             // 
@@ -143,14 +143,14 @@ namespace BuildICO
             this.Controls.Add(this.button3);
             this.Controls.Add(this.button2);
             this.Controls.Add(this.button1);
-            this.Controls.Add(this.Dowmprogress);
+            this.Controls.Add(this.BuildProgress);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
             this.Name = "frmprogress";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Build ICO";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.frmprogress_Load);
             this.groupBox1.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();

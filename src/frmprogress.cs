@@ -10,7 +10,7 @@ namespace BuildICO
     {
         internal Label label1;
         internal Label label2;
-        internal ProgressBar Dowmprogress;
+        internal ProgressBar BuildProgress;
         internal Button button1;
         internal Button button2;
         internal Button button3;
@@ -31,7 +31,7 @@ namespace BuildICO
         /// <summary>
         /// 0 makes the Build button create a new file; any other value adds to an existing one.
         /// </summary>
-        public int NewORAppent = 0;
+        public int NewOrAppend = 0;
 
         public frmprogress()
         {
@@ -79,14 +79,14 @@ namespace BuildICO
 
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void frmprogress_Load(object sender, EventArgs e)
         {
 
         }
 
         private void button3_Click(object sender, EventArgs e)
         {
-            if (this.NewORAppent == 0)
+            if (this.NewOrAppend == 0)
             {
 
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
@@ -129,11 +129,11 @@ namespace BuildICO
         /// </summary>
         public bool BuildICOPrj()
         {
-            string BfileName = Path.GetFileNameWithoutExtension(saveICOName);
+            string PrjFileName = Path.GetFileNameWithoutExtension(saveICOName);
             string BuildPath = Path.GetDirectoryName(saveICOName);
-            BfileName = Path.Combine(BuildPath, BfileName + ".PrjICO");
+            PrjFileName = Path.Combine(BuildPath, PrjFileName + ".PrjICO");
 
-            FileStream PrjFile = new FileStream(BfileName, FileMode.Append);
+            FileStream PrjFile = new FileStream(PrjFileName, FileMode.Append);
             StreamWriter DataFile = new StreamWriter(PrjFile);
             try
             {
@@ -171,8 +171,8 @@ namespace BuildICO
                 using (MemoryStream ms = new MemoryStream())
                 {
 
-                    Dowmprogress.Maximum = frmBI.dgvPictureList.Rows.Count;
-                    Dowmprogress.Value = 0;
+                    BuildProgress.Maximum = frmBI.dgvPictureList.Rows.Count;
+                    BuildProgress.Value = 0;
                     string dumppath;
                     string image;
                     dumppath = saveICOName;
@@ -238,7 +238,7 @@ namespace BuildICO
                         // Each picture's data follows the previous one directly. For example, 100
                         // x 50 at pix 2 moves the offset on by 10000 bytes.
                         iOffSet = iOffSet + W * H * pix;
-                        Dowmprogress.Value += 1;
+                        BuildProgress.Value += 1;
                     }
                     dumpFile.Close();
                 }
@@ -263,8 +263,8 @@ namespace BuildICO
                 using (MemoryStream ms = new MemoryStream())
                 {
 
-                    Dowmprogress.Maximum = frmBI.dgvPictureList.Rows.Count;
-                    Dowmprogress.Value = 0;
+                    BuildProgress.Maximum = frmBI.dgvPictureList.Rows.Count;
+                    BuildProgress.Value = 0;
                     string dumppath;
                     string image;
                     dumppath = saveICOName;
@@ -323,7 +323,7 @@ namespace BuildICO
 
                         buildPic(image, iOffSet);
                         iOffSet = iOffSet + W * H * pix;
-                        Dowmprogress.Value += 1;
+                        BuildProgress.Value += 1;
                     }
                     dumpFile.Close();
                 }

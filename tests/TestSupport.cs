@@ -151,7 +151,7 @@ namespace BuildICO.Tests
             using (frmprogress tform = new frmprogress())
             {
                 tform.frmBI = main;
-                tform.NewORAppent = newOrAppend;
+                tform.NewOrAppend = newOrAppend;
                 tform.pix = Get<int>(main, "pix");
                 return Answer(bank, () => Click(tform, "button3_Click"));
             }
