@@ -106,9 +106,7 @@ namespace BuildICO
                 if (this.openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     string fname = this.openFileDialog1.FileName;
-                    string fdir = Path.GetDirectoryName(fname);
                     string Fext = Path.GetExtension(fname);
-                    string FPureName = Path.GetFileNameWithoutExtension(fname);
                     if (Fext.ToLower() == ".ico")
                     {
                         if (File.Exists(fname))
@@ -168,7 +166,7 @@ namespace BuildICO
                 // The file must be at least as long as the index table, pix * 131072 bytes. That
                 // is 32768 entries of 4 * pix bytes each, so 262144 bytes at 16-bit colour and
                 // 393216 at 24-bit.
-                if (FICO.Length < (long)pix * (long)131072)
+                if (FICO.Length < (long)pix * 131072)
                 {
                     BrowseFileName = "";
                     MessageBox.Show("未找到相应图片文件，请检查打开的文件是否正确！");
@@ -176,7 +174,7 @@ namespace BuildICO
                 }
                 int Fw = 0;
                 int Fh = 0;
-                long FR = (long)pix * (long)131072;
+                long FR = (long)pix * 131072;
                 // listBox1 holds the listed picture numbers in file order, so page currID starts
                 // at list item currID * 30.
                 int wx = this.currID * 30;
@@ -189,8 +187,8 @@ namespace BuildICO
                     FICO.Read(nBytes, 0, pix * 4);
                     // Byte 0 holds the width and byte 1 the height, one byte each, which is why
                     // sizes are capped at 255 when the list is built.
-                    Fh = (int)nBytes[1];
-                    Fw = (int)nBytes[0];
+                    Fh = nBytes[1];
+                    Fw = nBytes[0];
                     // Bytes 2 to 5 are a big-endian offset counted in pixels. Multiplying by pix
                     // turns it into a byte position: 131072 at 16-bit colour is byte 262144, the
                     // first byte after the table.
@@ -198,7 +196,7 @@ namespace BuildICO
                     FR = FR * pix;
                     // Only offsets past the index table count as pictures. Any other entry is
                     // skipped and takes no grid cell.
-                    if (FR >= (long)pix * (long)131072)
+                    if (FR >= (long)pix * 131072)
                     {
                         this.CurrPicID = Convert.ToInt16(this.listBox1.Items[wx].ToString());
                         // listBox3 is filled in step with listBox1, so item wx of both belongs to
@@ -233,24 +231,24 @@ namespace BuildICO
         {
             try
             {
-                if (FICO.Length < (long)pix * (long)131072)
+                if (FICO.Length < (long)pix * 131072)
                 {
                     MessageBox.Show("未找到相应图片文件，请检查打开的文件是否正确！");
                     return;
                 }
                 int Fw = 0;
                 int Fh = 0;
-                long FR = (long)pix * (long)131072;
+                long FR = (long)pix * 131072;
                 int wx = (this.currID - 1) * 30 - 30;
                 while (wx < this.listBox1.Items.Count)
                 {
                     byte[] nBytes = new byte[4 * pix];
                     FICO.Position = (long)Convert.ToInt16(this.listBox1.Items[wx].ToString()) * 4 * (long)pix;
                     FICO.Read(nBytes, 0, pix * 4);
-                    Fh = (int)nBytes[0];
-                    Fw = (int)nBytes[1];
+                    Fh = nBytes[0];
+                    Fw = nBytes[1];
                     FR = (long)(nBytes[2] << 24) | (long)(nBytes[3] << 16) | (long)(nBytes[4] << 8) | (long)nBytes[5];
-                    if (FR >= (long)pix * (long)131072)
+                    if (FR >= (long)pix * 131072)
                     {
                         this.CurrPicID = Convert.ToInt16(this.listBox1.Items[wx].ToString());
                         if (Fw == 0)
@@ -297,7 +295,6 @@ namespace BuildICO
                     float width = 76.0F;
                     float height = 24.0F;
                     RectangleF drawRect = new RectangleF(x, y, width, height);
-                    Pen mypen = new Pen(System.Drawing.Color.Red);
                     gsd.DrawString(Path.GetFileName(fPath), drawFont, drawBrush, drawRect);
                 }
 
@@ -410,8 +407,7 @@ namespace BuildICO
             {
 
                 this.fimg = tempMap;
-                Bitmap img = null;
-                img = new Bitmap(80, 80, PixelFormat.Format32bppArgb);
+                Bitmap img = new Bitmap(80, 80, PixelFormat.Format32bppArgb);
                 Graphics gsd = Graphics.FromImage(img);
                 gsd.Clear(Color.Transparent);
 
@@ -623,7 +619,6 @@ namespace BuildICO
             byte b = 0;
             Bitmap img = new Bitmap(iWidth, iHeight, PixelFormat.Format32bppArgb);
 
-            int p = 0;
             int h = 0;
             // Each Read advances the stream, so pixels must be taken in row order from this
             // position.
@@ -635,7 +630,7 @@ namespace BuildICO
                 {
                     for (int wt = 0; wt < iWidth; ++wt)
                     {
-                        p = FICO.Read(rByte, 0, pix);
+                        FICO.Read(rByte, 0, pix);
                         if (pix == 2)
                         {
                             // 16-bit pixels come high byte first. Red is the top five bits of the
@@ -984,7 +979,7 @@ namespace BuildICO
             this.listBox1.Items.Clear();
             this.listBox3.Items.Clear();
             comboBox3.Items.Clear();
-            if (FICO.Length > (long)pix * (long)131072)
+            if (FICO.Length > (long)pix * 131072)
             {
                 byte[] nBytes = new byte[4 * pix];
                 for (int wx = 0; wx <= 32767; wx++)

@@ -43,7 +43,6 @@ namespace BuildICO
             FileStream file = new FileStream(ICOFileName, FileMode.Open, FileAccess.Read);
 
             file.Position = 0;
-            int len = 0;
             int j = 0;
             int k = 0;
             byte[] Buffer = new byte[2];
@@ -55,7 +54,7 @@ namespace BuildICO
             {
                 for (j = 0; j < iWidth; j++)
                 {
-                    len = file.Read(Buffer, 0, 2);
+                    file.Read(Buffer, 0, 2);
                     // Unpacks a high-byte-first RGB565 pair; the low bits come back as zero, so
                     // 255 reads back as 248 for red and blue and 252 for green.
                     red = (byte)(Buffer[0] & 0xF8);
@@ -168,80 +167,73 @@ namespace BuildICO
             long iOffSet = 128 * 1024 * pix;
             try
             {
-                using (MemoryStream ms = new MemoryStream())
+                BuildProgress.Maximum = frmBI.dgvPictureList.Rows.Count;
+                BuildProgress.Value = 0;
+                string image;
+
+                dumpFile = new FileStream(saveICOName, FileMode.Create, FileAccess.ReadWrite);
+
+                for (int i = 0; i < frmBI.dgvPictureList.Rows.Count; i++)
                 {
+                    nPNGID = Convert.ToInt16(frmBI.dgvPictureList.Rows[i].Cells[0].Value.ToString());
+                    string[] SizePic = frmBI.dgvPictureList.Rows[i].Cells[2].Value.ToString().Split('*');
+                    image = frmBI.dgvPictureList.Rows[i].Cells[1].Value.ToString();
 
-                    BuildProgress.Maximum = frmBI.dgvPictureList.Rows.Count;
-                    BuildProgress.Value = 0;
-                    string dumppath;
-                    string image;
-                    dumppath = saveICOName;
-                     image = "";
-                    
-                    dumpFile = new FileStream(dumppath, FileMode.Create, FileAccess.ReadWrite);
+                    // Width and height take one byte each. A stored 0 is treated as 255 for
+                    // the resize and for the data size.
+                    fileHeader[0] = (byte)Convert.ToInt16(SizePic[0]);
+                    fileHeader[1] = (byte)Convert.ToInt16(SizePic[1]);
+                    // The data offset is stored high byte first and in pixels, not bytes: byte
+                    // offset 262144 with pix 2 is stored as 131072 (00 02 00 00).
+                    fileHeader[2] = (byte)(iOffSet / pix >> 24);
+                    fileHeader[3] = (byte)(iOffSet / pix >> 16);
+                    fileHeader[4] = (byte)(iOffSet / pix >> 8);
+                    fileHeader[5] = (byte)(iOffSet / pix);
 
-                    for (int i = 0; i < frmBI.dgvPictureList.Rows.Count; i++)
+                    W = fileHeader[0];
+                    H = fileHeader[1];
+                    if (W == 0) W = 255;
+                    if (H == 0) H = 255;
+                    // The transparent colour and the pixels are both read from frmBI.fimg
+                    // after this call, so it must come first for each picture.
+                    frmBI.ChangepicSize(W, H, Path.Combine(frmBI.LPath.Text, image), false);
+
+                    // The top-left pixel of the resized picture becomes its transparent
+                    // colour.
+                    Color pixColor = ((Bitmap)frmBI.fimg).GetPixel(0, 0);
+
+                    if (pix == 3)
                     {
-                        nPNGID = Convert.ToInt16(frmBI.dgvPictureList.Rows[i].Cells[0].Value.ToString());
-                        string[] SizePic = frmBI.dgvPictureList.Rows[i].Cells[2].Value.ToString().Split('*');
-                        image = frmBI.dgvPictureList.Rows[i].Cells[1].Value.ToString();
-
-                        // Width and height take one byte each. A stored 0 is treated as 255 for
-                        // the resize and for the data size.
-                        fileHeader[0] = (byte)Convert.ToInt16(SizePic[0]);
-                        fileHeader[1] = (byte)Convert.ToInt16(SizePic[1]);
-                        // The data offset is stored high byte first and in pixels, not bytes: byte
-                        // offset 262144 with pix 2 is stored as 131072 (00 02 00 00).
-                        fileHeader[2] = (byte)(iOffSet / pix >> 24);
-                        fileHeader[3] = (byte)(iOffSet / pix >> 16);
-                        fileHeader[4] = (byte)(iOffSet / pix >> 8);
-                        fileHeader[5] = (byte)(iOffSet / pix);
-
-                        W = fileHeader[0];
-                        H = fileHeader[1];
-                        if (W == 0) W = 255;
-                        if (H == 0) H = 255;
-                        // The transparent colour and the pixels are both read from frmBI.fimg
-                        // after this call, so it must come first for each picture.
-                        frmBI.ChangepicSize(W, H, Path.Combine(frmBI.LPath.Text, image), false);
-
-                        // The top-left pixel of the resized picture becomes its transparent
-                        // colour.
-                        Color pixColor = ((Bitmap)frmBI.fimg).GetPixel(0, 0);
-
-                        if (pix == 3)
-                        {
-                            fileHeader[6] = pixColor.R;  //设置分块透明色
-                            fileHeader[7] = pixColor.G;
-                            fileHeader[8] = pixColor.B;
-                        }
-                        else if (pix == 2)
-                        {
-                            byte red, green, blue;
-                            red = (byte)(pixColor.R & 0xf8);
-                            green = (byte)(pixColor.G & 0xfc);
-                            blue = (byte)(pixColor.B & 0xf8);
-
-                            // RGB565, high byte first. (0x12, 0x34, 0x56) gives 0x11, 0xAA. The
-                            // byte cast drops the bits that green << 3 pushes past 8.
-                            fileHeader[6] = (byte)(red + (green >> 5));
-                            fileHeader[7] = (byte)((green << 3) + (blue >> 3));
-                        }
-
-
-                        // Slots are placed by ID, not by row order, so IDs may leave empty slots.
-                        // A repeated ID overwrites the earlier header.
-                        dumpFile.Position = nPNGID * 4 * pix;
-                        dumpFile.Write(fileHeader, 0, 4 * pix);
-
-                        buildPic(image, iOffSet);
-                        // Each picture's data follows the previous one directly. For example, 100
-                        // x 50 at pix 2 moves the offset on by 10000 bytes.
-                        iOffSet = iOffSet + W * H * pix;
-                        BuildProgress.Value += 1;
+                        fileHeader[6] = pixColor.R;  //设置分块透明色
+                        fileHeader[7] = pixColor.G;
+                        fileHeader[8] = pixColor.B;
                     }
-                    dumpFile.Close();
+                    else if (pix == 2)
+                    {
+                        byte red, green, blue;
+                        red = (byte)(pixColor.R & 0xf8);
+                        green = (byte)(pixColor.G & 0xfc);
+                        blue = (byte)(pixColor.B & 0xf8);
+
+                        // RGB565, high byte first. (0x12, 0x34, 0x56) gives 0x11, 0xAA. The
+                        // byte cast drops the bits that green << 3 pushes past 8.
+                        fileHeader[6] = (byte)(red + (green >> 5));
+                        fileHeader[7] = (byte)((green << 3) + (blue >> 3));
+                    }
+
+
+                    // Slots are placed by ID, not by row order, so IDs may leave empty slots.
+                    // A repeated ID overwrites the earlier header.
+                    dumpFile.Position = nPNGID * 4 * pix;
+                    dumpFile.Write(fileHeader, 0, 4 * pix);
+
+                    buildPic(image, iOffSet);
+                    // Each picture's data follows the previous one directly. For example, 100
+                    // x 50 at pix 2 moves the offset on by 10000 bytes.
+                    iOffSet = iOffSet + W * H * pix;
+                    BuildProgress.Value += 1;
                 }
+                dumpFile.Close();
             }
             catch
             {
@@ -260,73 +252,66 @@ namespace BuildICO
             int nPNGID = 0;
             try
             {
-                using (MemoryStream ms = new MemoryStream())
+                BuildProgress.Maximum = frmBI.dgvPictureList.Rows.Count;
+                BuildProgress.Value = 0;
+                string image;
+
+                // The file is opened without truncation. New data goes after the current end,
+                // but never inside the header region.
+                dumpFile = new FileStream(saveICOName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+
+                long iOffSet = dumpFile.Length;
+                if (iOffSet < 128 * 1024 * pix) iOffSet = 128 * 1024 * pix;
+
+                for (int i = 0; i < frmBI.dgvPictureList.Rows.Count; i++)
                 {
+                    nPNGID = Convert.ToInt16(frmBI.dgvPictureList.Rows[i].Cells[0].Value.ToString());
+                    string[] SizePic = frmBI.dgvPictureList.Rows[i].Cells[2].Value.ToString().Split('*');
+                    image = frmBI.dgvPictureList.Rows[i].Cells[1].Value.ToString();
 
-                    BuildProgress.Maximum = frmBI.dgvPictureList.Rows.Count;
-                    BuildProgress.Value = 0;
-                    string dumppath;
-                    string image;
-                    dumppath = saveICOName;
-                    image = "";
+                    fileHeader[0] = (byte)Convert.ToInt16(SizePic[0]);
+                    fileHeader[1] = (byte)Convert.ToInt16(SizePic[1]);
+                    fileHeader[2] = (byte)(iOffSet / pix >> 24);
+                    fileHeader[3] = (byte)(iOffSet / pix >> 16);
+                    fileHeader[4] = (byte)(iOffSet / pix >> 8);
+                    fileHeader[5] = (byte)(iOffSet / pix);
 
-                    // The file is opened without truncation. New data goes after the current end,
-                    // but never inside the header region.
-                    dumpFile = new FileStream(dumppath, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    W = fileHeader[0];
+                    H = fileHeader[1];
+                    if (W == 0) W = 255;
+                    if (H == 0) H = 255;
+                    frmBI.ChangepicSize(W, H, Path.Combine(frmBI.LPath.Text, image), false);
 
-                    long iOffSet = dumpFile.Length;
-                    if (iOffSet < 128 * 1024 * pix) iOffSet = 128 * 1024 * pix;
+                    Color pixColor = ((Bitmap)frmBI.fimg).GetPixel(0, 0);
 
-                    for (int i = 0; i < frmBI.dgvPictureList.Rows.Count; i++)
+                    if (pix == 3)
                     {
-                        nPNGID = Convert.ToInt16(frmBI.dgvPictureList.Rows[i].Cells[0].Value.ToString());
-                        string[] SizePic = frmBI.dgvPictureList.Rows[i].Cells[2].Value.ToString().Split('*');
-                        image = frmBI.dgvPictureList.Rows[i].Cells[1].Value.ToString();
-
-                        fileHeader[0] = (byte)Convert.ToInt16(SizePic[0]);
-                        fileHeader[1] = (byte)Convert.ToInt16(SizePic[1]);
-                        fileHeader[2] = (byte)(iOffSet / pix >> 24);
-                        fileHeader[3] = (byte)(iOffSet / pix >> 16);
-                        fileHeader[4] = (byte)(iOffSet / pix >> 8);
-                        fileHeader[5] = (byte)(iOffSet / pix);
-
-                        W = fileHeader[0];
-                        H = fileHeader[1];
-                        if (W == 0) W = 255;
-                        if (H == 0) H = 255;
-                        frmBI.ChangepicSize(W, H, Path.Combine(frmBI.LPath.Text, image), false);
-
-                        Color pixColor = ((Bitmap)frmBI.fimg).GetPixel(0, 0);
-
-                        if (pix == 3)
-                        {
-                            fileHeader[6] = pixColor.R;  //设置分块透明色
-                            fileHeader[7] = pixColor.G;
-                            fileHeader[8] = pixColor.B;
-                        }
-                        else if (pix == 2)
-                        {
-                            byte red, green, blue;
-                            red = (byte)(pixColor.R & 0xf8);
-                            green = (byte)(pixColor.G & 0xfc);
-                            blue = (byte)(pixColor.B & 0xf8);
-
-                            fileHeader[6] = (byte)(red + (green >> 5));
-                            fileHeader[7] = (byte)((green << 3) + (blue >> 3));
-                        }
-
-
-                        // An ID already in the file gets its header replaced; its old pixel data
-                        // stays where it was.
-                        dumpFile.Position = nPNGID * 4 * pix;
-                        dumpFile.Write(fileHeader, 0, 4 * pix);
-
-                        buildPic(image, iOffSet);
-                        iOffSet = iOffSet + W * H * pix;
-                        BuildProgress.Value += 1;
+                        fileHeader[6] = pixColor.R;  //设置分块透明色
+                        fileHeader[7] = pixColor.G;
+                        fileHeader[8] = pixColor.B;
                     }
-                    dumpFile.Close();
+                    else if (pix == 2)
+                    {
+                        byte red, green, blue;
+                        red = (byte)(pixColor.R & 0xf8);
+                        green = (byte)(pixColor.G & 0xfc);
+                        blue = (byte)(pixColor.B & 0xf8);
+
+                        fileHeader[6] = (byte)(red + (green >> 5));
+                        fileHeader[7] = (byte)((green << 3) + (blue >> 3));
+                    }
+
+
+                    // An ID already in the file gets its header replaced; its old pixel data
+                    // stays where it was.
+                    dumpFile.Position = nPNGID * 4 * pix;
+                    dumpFile.Write(fileHeader, 0, 4 * pix);
+
+                    buildPic(image, iOffSet);
+                    iOffSet = iOffSet + W * H * pix;
+                    BuildProgress.Value += 1;
                 }
+                dumpFile.Close();
             }
             catch
             {
@@ -377,42 +362,33 @@ namespace BuildICO
             byte red, green, blue;
 
             Bitmap ScImg = (Bitmap)frmBI.fimg;
-            try
+            for (int j = 0; j < ScImg.Height; ++j)
             {
-
-
-                for (int j = 0; j < ScImg.Height; ++j)
+                for (int i = 0; i < ScImg.Width; ++i)
                 {
-                    for (int i = 0; i < ScImg.Width; ++i)
+                    colorPix = ScImg.GetPixel(i, j);
+                    if (pix == 3)
                     {
-                        colorPix = ScImg.GetPixel(i, j);
-                        if (pix == 3)
-                        {
-                            dumpimg[m++] = colorPix.R;
-                            dumpimg[m++] = colorPix.G;
-                            dumpimg[m++] = colorPix.B;
-                        }
-                        else if (pix == 2)
-                        {
-                            red = (byte)(colorPix.R & 0xf8);
-                            green = (byte)(colorPix.G & 0xfc);
-                            blue = (byte)(colorPix.B & 0xf8);
+                        dumpimg[m++] = colorPix.R;
+                        dumpimg[m++] = colorPix.G;
+                        dumpimg[m++] = colorPix.B;
+                    }
+                    else if (pix == 2)
+                    {
+                        red = (byte)(colorPix.R & 0xf8);
+                        green = (byte)(colorPix.G & 0xfc);
+                        blue = (byte)(colorPix.B & 0xf8);
 
-                            // Uses the same packing as the header colour, so the transparent
-                            // colour matches stored pixel values exactly.
-                            dumpimg[m++] = (byte)(red + (green >> 5));
-                            dumpimg[m++] = (byte)((green << 3) + (blue >> 3));
+                        // Uses the same packing as the header colour, so the transparent
+                        // colour matches stored pixel values exactly.
+                        dumpimg[m++] = (byte)(red + (green >> 5));
+                        dumpimg[m++] = (byte)((green << 3) + (blue >> 3));
 
-                        }
                     }
                 }
-                dumpFile.Position = FADR;
-                dumpFile.Write(dumpimg, 0, W * H * pix);
             }
-            catch
-            {
-                throw;
-            }
+            dumpFile.Position = FADR;
+            dumpFile.Write(dumpimg, 0, W * H * pix);
         }
 
 
